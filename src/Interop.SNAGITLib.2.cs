@@ -1,0 +1,592 @@
+namespace SNAGITLib
+{
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// TypeLibType 4288 is 0x10C0: dispatchable, dual and non-extensible. Each member can therefore
+	/// be reached through the vtable or through IDispatch by its DispId.
+	/// </summary>
+	[ComImport, TypeLibType((short) 4288), Guid("8ECB929E-9D1D-4E24-9F2A-029C54CE10B0")]
+	public interface IImageCapture2 : IImageCapture
+	{
+		/// <summary>
+		/// This sits in the first slot of this interface's own vtable. The runtime routes the call
+		/// to the COM object because of InternalCall, so it has no managed body.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+		void Capture();
+
+		[DispId(2)]
+		snagImageInput Input
+		{
+			[DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(3)]
+		snagImageOutput Output
+		{
+			[DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(4)]
+		bool IncludeCursor
+		{
+			[DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(5)]
+		bool CaptureMultipleAreas
+		{
+			[DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(6)]
+		int BackgroundColor
+		{
+			[DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(7)]
+		snagNotificationType NotificationType
+		{
+			[DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(8)]
+		bool EnablePreviewWindow
+		{
+			[DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(9)]
+		bool ForegroundPreview
+		{
+			[DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(10)]
+		bool UseMagnifierWindow
+		{
+			[DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		/// <summary>
+		/// This property is get-only. Callers change clipboard behaviour through the returned
+		/// options object, not by replacing it. The same applies to the other option objects below.
+		/// </summary>
+		[DispId(11)]
+		ClipboardOptions ClipboardOptions
+		{
+			// The return is marshalled as a COM interface pointer and wrapped in a runtime
+			// callable wrapper, so the result can be cast to the matching options interface.
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(12)]
+		AutoScrollOptions AutoScrollOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(13)]
+		TWAINOptions InputTWAINOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(13), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(14)]
+		MenuOptions InputMenuOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(14), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(15)]
+		ExtendedWindowOptions InputExtendedWindowOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(15), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(16)]
+		RegionOptions InputRegionOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(16), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(17)]
+		PrinterOptions OutputPrinterOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(17), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(18)]
+		PrinterPageLayoutOptions OutputPrinterPageLayoutOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(18), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(19)]
+		FTPOptions OutputFTPOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(19), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(20)]
+		MailOptions OutputMailOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(20), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(21)]
+		ImageFile OutputImageFile
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(21), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(22)]
+		ImageFilters Filters
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(22), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(23)]
+		DelayOptions DelayOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(23), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(24)]
+		snagError LastError
+		{
+			[DispId(24), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// 0x19 is 25, so the DispIds continue in sequence after LastError's 24. Keep them
+		/// contiguous when you read the type library against this file.
+		/// </summary>
+		[DispId(0x19)]
+		bool IsCaptureDone
+		{
+			[DispId(0x19), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// This returns the path as a BSTR that the runtime turns into a managed string and frees
+		/// afterwards.
+		/// </summary>
+		[DispId(0x1a)]
+		string LastFileWritten
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(0x1a), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(0x1b)]
+		snagCaptureState CaptureState
+		{
+			[DispId(0x1b), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(0x1c)]
+		bool LastCaptureSucceeded
+		{
+			[DispId(0x1c), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(0x1d)]
+		WindowOptions InputWindowOptions
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(0x1d), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("2FBFC694-62EB-4E91-B98B-876CF6E77F09")]
+	public interface IImageColorSubstitution
+	{
+		[DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+		void AddColorSub([In] int OrigColor, [In] int NewColor, [In] int Accuracy, [In] bool SwapColors);
+
+		[DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+		void ClearColorSub();
+
+		/// <summary>
+		/// The parent window handle is passed as a 32-bit int, so the caller has to narrow the
+		/// handle before making this call.
+		/// </summary>
+		[DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+		bool ShowColorSubDialog([In] int lParentHandle);
+	}
+
+	[ComImport, Guid("94CF4410-205D-47CB-B757-C1ACBA7287F2"), TypeLibType((short) 4288)]
+	public interface IImageFile
+	{
+		[DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+		void LoadImageDefaults([In] snagImageFileType newFileType);
+		[DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+		bool ShowFileSettingDialog([In] int lParentHandle, [In] snagImageFileType newFileType);
+	}
+
+	[ComImport, Guid("6174EB97-BC8D-45FA-9C31-859D262F8505"), TypeLibType((short) 4288)]
+	public interface IImageFile2 : IImageFile
+	{
+		[DispId(1)]
+		snagImageFileType FileType
+		{
+			[DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(2)]
+		snagImageColorDepth ColorDepth
+		{
+			[DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(3)]
+		snagOuputFileNamingMethod FileNamingMethod
+		{
+			[DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(4)]
+		string Filename
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			// A string assigned here is marshalled in as a newly allocated BSTR. The getter hands
+			// back a copy that the runtime releases.
+			[DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[param: In]
+			set;
+		}
+
+		[DispId(5)]
+		string Directory
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[param: In]
+			set;
+		}
+
+		[DispId(6)]
+		string AutoFilePrefix
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			// Here the order of the attributes differs from Filename's setter. Attribute order has
+			// no effect on marshalling.
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			[DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(7)]
+		int AutoNumPrefixDigits
+		{
+			[DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		[DispId(8)]
+		snagImageFileSubType FileSubType
+		{
+			[DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		/// <summary>
+		/// This has the same DispId 9 as the base declaration. Both must stay identical so that
+		/// late-bound and early-bound calls reach the same method.
+		/// </summary>
+		[DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+		void LoadImageDefaults([In] snagImageFileType newFileType);
+		[DispId(10)]
+		int Quality
+		{
+			[DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(11)]
+		int ProgressiveOption
+		{
+			[DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+
+		/// <summary>
+		/// This is the last slot of the interface. DispId 12 matches the declaration on IImageFile.
+		/// </summary>
+		[DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+		bool ShowFileSettingDialog([In] int lParentHandle, [In] snagImageFileType newFileType);
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("2FA21857-9949-4F17-AF50-A7E61208F46F")]
+	public interface IImageWatermark2 : IImageWatermark
+	{
+		[DispId(1)]
+		bool IncludeWatermark
+		{
+			[DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(2)]
+		bool UseOverlay
+		{
+			[DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(3)]
+		string ImageFilename
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			[DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+		[DispId(4)]
+		int Scale
+		{
+			[DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(5)]
+		int OffsetHorizontal
+		{
+			[DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(6)]
+		int OffsetVertical
+		{
+			[DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(7)]
+		int TransparentColor
+		{
+			[DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(8)]
+		bool UseTransparentColor
+		{
+			[DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(9)]
+		snagPlacement Position
+		{
+			[DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(10)]
+		bool UseEmboss
+		{
+			[DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(11)]
+		snagCompassDirection EmbossDirection
+		{
+			[DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(12)]
+		int EmbossDepth
+		{
+			[DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(13)]
+		bool KeepAspectRatio
+		{
+			[DispId(13), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(13), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+		[DispId(14)]
+		bool UseSmoothScaling
+		{
+			[DispId(14), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[DispId(14), MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In]
+			set;
+		}
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("0AAA8990-DD79-418F-9601-1F4C115BF73F")]
+	public interface IMP4Format : IVideoFormat
+	{
+		[DispId(1)]
+		snagVideoFileType VideoFileType
+		{
+			[DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+	}
+
+	/// <summary>
+	/// InterfaceType 1 means the interface derives from IUnknown only, with no IDispatch. Calls
+	/// depend wholly on vtable order, and DispIds play no part. TypeLibType 256 marks it as OLE
+	/// Automation compatible.
+	/// </summary>
+	[ComImport, GuidAttribute("56DF0C46-1EF6-4762-B917-08A7DC534968"), InterfaceType((short) 1), TypeLibType((short) 256)]
+	public interface IOutput
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Output();
+	}
+
+	[ComImport, GuidAttribute("5892DFB0-8BA5-4BF8-995C-18FD33B826EA"), TypeLibType((short) 256), InterfaceType((short) 1)]
+	public interface IOutput2 : IOutput
+	{
+		/// <summary>
+		/// Because this interface extends only IUnknown, Output must stay first, ahead of the
+		/// members added after it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		new void Output();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void CancelOutput();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void ToasterClicked();
+	}
+}

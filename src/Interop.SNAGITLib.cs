@@ -1,0 +1,858 @@
+namespace SNAGITLib {
+    using System;
+    
+    
+    /// <summary>
+    /// ClassInterfaceType.None exposes only _ICaptureEvents to COM, so the source reaches the sink
+    /// through that interface alone. FHidden keeps the type out of type browsers. The provider sets
+    /// exactly one delegate per instance.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed class _ICaptureEvents_SinkHelper : _ICaptureEvents {
+        
+        /// <summary>
+        ///_ICaptureEvents::OnError
+        ///</summary>
+        public _ICaptureEvents_OnErrorEventHandler m_OnErrorDelegate;
+        
+        /// <summary>
+        ///_ICaptureEvents::OnStateChange
+        ///</summary>
+        public _ICaptureEvents_OnStateChangeEventHandler m_OnStateChangeDelegate;
+        
+        /// <summary>
+        ///_ICaptureEvents::OnFileWritten
+        ///</summary>
+        public _ICaptureEvents_OnFileWrittenEventHandler m_OnFileWrittenDelegate;
+        
+        /// <summary>
+        /// The Advise cookie stays zero until the provider stores it after advising. It is handed
+        /// back to Unadvise when the handler is removed.
+        /// </summary>
+        public int m_dwCookie;
+        
+        /// <summary>
+        ///_ICaptureEvents::OnError
+        ///</summary>
+        public void OnError(snagError a) {
+            // The source calls this method on every advised sink, including sinks made for the
+            // other events of this interface. Their delegate for this event is null, so the check
+            // makes those sinks ignore the call.
+            if ((this.m_OnErrorDelegate != null)) {
+                this.m_OnErrorDelegate(a);
+                return;
+            }
+        }
+        
+        /// <summary>
+        ///_ICaptureEvents::OnStateChange
+        ///</summary>
+        public void OnStateChange(snagCaptureState a) {
+            if ((this.m_OnStateChangeDelegate != null)) {
+                this.m_OnStateChangeDelegate(a);
+                return;
+            }
+        }
+        
+        /// <summary>
+        ///_ICaptureEvents::OnFileWritten
+        ///</summary>
+        public void OnFileWritten(string a) {
+            if ((this.m_OnFileWrittenDelegate != null)) {
+                this.m_OnFileWrittenDelegate(a);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// All delegates start null, so a new sink ignores every event until the provider fills in
+        /// one of them.
+        /// </summary>
+        internal _ICaptureEvents_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_OnErrorDelegate = null;
+            this.m_OnStateChangeDelegate = null;
+            this.m_OnFileWrittenDelegate = null;
+        }
+    }
+    
+    /// <summary>
+    /// Supplies the _ICaptureEvents_Event events for one COM object that implements
+    /// IConnectionPointContainer. Nothing is advised until the first handler is added.
+    /// </summary>
+    internal sealed class _ICaptureEvents_EventProvider : _ICaptureEvents_Event, System.IDisposable {
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private void Init() {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
+            // This id chooses which outgoing interface of the container to connect to. It must
+            // name the event interface that _ICaptureEvents_SinkHelper implements. If the
+            // container has no connection point for it, FindConnectionPoint throws before either
+            // field is set. The add that called Init then fails with nothing advised.
+            System.Guid tmp = new System.Guid(new byte[] {77, 13, 44, 103, 108, 185, 23, 72, 176, 243, 61, 16, 148, 49, 110, 46});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        /// <summary>
+        ///_ICaptureEvents::OnError
+        ///</summary>
+        public event _ICaptureEvents_OnErrorEventHandler OnError {
+            add {
+                // Every add and remove locks the provider itself, so the list, the connection
+                // point and the cookies always change together.
+                lock(this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    // Every added handler gets its own sink and its own Advise call, even on the
+                    // same event. With two OnError handlers and one OnFileWritten handler, the
+                    // source holds three connections, and every event call reaches all three
+                    // sinks. Only a sink whose delegate for that event is set passes the call on.
+                    _ICaptureEvents_SinkHelper oSink = new _ICaptureEvents_SinkHelper();
+                    int dwCookie = 0;
+                    // Advise runs before the sink is stored, so if it throws, the list gets no
+                    // entry. The returned cookie is the only handle Unadvise accepts, which is why
+                    // each sink keeps it.
+                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
+                    oSink.m_dwCookie = dwCookie;
+                    oSink.m_OnErrorDelegate = value;
+                    this.m_aEventSinkHelpers.Add(oSink);
+                }
+            }
+            remove {
+                lock(this) {
+                    // The list is null before the first add and after the last remove, so removing
+                    // from an unsubscribed provider does nothing. Removing a handler that was
+                    // never added also does nothing, because no sink matches it.
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        int cnt = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1)) {
+                            _ICaptureEvents_SinkHelper oSink = ((_ICaptureEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            // Delegate equality compares the target and the method, so a new
+                            // delegate over the same method and object matches. Each call removes
+                            // only the first matching sink. A handler added twice needs two
+                            // removes before neither copy is advised.
+                            if (((oSink.m_OnErrorDelegate != null) 
+                                        && oSink.m_OnErrorDelegate.Equals(value))) {
+                                // The sink leaves the list before Unadvise runs. If Unadvise
+                                // throws, the sink is already no longer tracked.
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                                // The count was read before RemoveAt, so this branch asks whether
+                                // any other sink remains. It counts sinks for all three events,
+                                // not just OnError. With three sinks, two stay advised and the
+                                // shared connection point is kept. With one, the last sink has
+                                // just been removed, so the connection point is released and both
+                                // fields are set to null. The next add then calls Init to look it
+                                // up again.
+                                if ((cnt > 1)) {
+                                    break;
+                                }
+                                else {
+                                    // Only the connection point reference is released. The
+                                    // container reference is kept so that a later add can call
+                                    // Init again.
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        ///_ICaptureEvents::OnStateChange
+        ///</summary>
+        public event _ICaptureEvents_OnStateChangeEventHandler OnStateChange {
+            add {
+                lock(this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    _ICaptureEvents_SinkHelper oSink = new _ICaptureEvents_SinkHelper();
+                    int dwCookie = 0;
+                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
+                    oSink.m_dwCookie = dwCookie;
+                    oSink.m_OnStateChangeDelegate = value;
+                    this.m_aEventSinkHelpers.Add(oSink);
+                }
+            }
+            remove {
+                lock(this) {
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        int cnt = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1)) {
+                            _ICaptureEvents_SinkHelper oSink = ((_ICaptureEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((oSink.m_OnStateChangeDelegate != null) 
+                                        && oSink.m_OnStateChangeDelegate.Equals(value))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                                if ((cnt > 1)) {
+                                    break;
+                                }
+                                else {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        ///_ICaptureEvents::OnFileWritten
+        ///</summary>
+        public event _ICaptureEvents_OnFileWrittenEventHandler OnFileWritten {
+            add {
+                lock(this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    _ICaptureEvents_SinkHelper oSink = new _ICaptureEvents_SinkHelper();
+                    int dwCookie = 0;
+                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
+                    oSink.m_dwCookie = dwCookie;
+                    oSink.m_OnFileWrittenDelegate = value;
+                    this.m_aEventSinkHelpers.Add(oSink);
+                }
+            }
+            remove {
+                lock(this) {
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        int cnt = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1)) {
+                            _ICaptureEvents_SinkHelper oSink = ((_ICaptureEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((oSink.m_OnFileWrittenDelegate != null) 
+                                        && oSink.m_OnFileWrittenDelegate.Equals(value))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                                if ((cnt > 1)) {
+                                    break;
+                                }
+                                else {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The cast queries the object for IConnectionPointContainer and throws
+        /// InvalidCastException if the object lacks it. No connection point is looked up here; that
+        /// waits for the first add.
+        /// </summary>
+        public _ICaptureEvents_EventProvider(object container) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        #region IDisposable Members
+        
+        public void Dispose() {
+            System.GC.SuppressFinalize(this);
+        }
+        #endregion
+    }
+    
+    /// <summary>
+    /// Sink for _IRecorderEvents, laid out like the capture sink. Of its six delegates, the
+    /// provider sets one per instance.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public sealed class _IRecorderEvents_SinkHelper : _IRecorderEvents {
+        
+        /// <summary>
+        ///_IRecorderEvents::OnAudioVolumeLevel
+        ///</summary>
+        public _IRecorderEvents_OnAudioVolumeLevelEventHandler m_OnAudioVolumeLevelDelegate;
+        
+        /// <summary>
+        ///_IRecorderEvents::OnRecorderError
+        ///</summary>
+        public _IRecorderEvents_OnRecorderErrorEventHandler m_OnRecorderErrorDelegate;
+        
+        /// <summary>
+        ///_IRecorderEvents::OnRecorderStateChange
+        ///</summary>
+        public _IRecorderEvents_OnRecorderStateChangeEventHandler m_OnRecorderStateChangeDelegate;
+        
+        /// <summary>
+        ///_IRecorderEvents::OnMuteDeviceChanged
+        ///</summary>
+        public _IRecorderEvents_OnMuteDeviceChangedEventHandler m_OnMuteDeviceChangedDelegate;
+        
+        /// <summary>
+        ///_IRecorderEvents::OnMuteSystemAudioChanged
+        ///</summary>
+        public _IRecorderEvents_OnMuteSystemAudioChangedEventHandler m_OnMuteSystemAudioChangedDelegate;
+        
+        /// <summary>
+        ///_IRecorderEvents::OnSelectedRecordingRegion
+        ///</summary>
+        public _IRecorderEvents_OnSelectedRecordingRegionEventHandler m_OnSelectedRecordingRegionDelegate;
+        
+        public int m_dwCookie;
+        
+        /// <summary>
+        ///_IRecorderEvents::OnAudioVolumeLevel
+        ///</summary>
+        public void OnAudioVolumeLevel(int a) {
+            // Each sink receives every recorder event. The null check drops the events this sink
+            // was not created for.
+            if ((this.m_OnAudioVolumeLevelDelegate != null)) {
+                this.m_OnAudioVolumeLevelDelegate(a);
+                return;
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnRecorderError
+        ///</summary>
+        public void OnRecorderError(snagRecorderError a) {
+            if ((this.m_OnRecorderErrorDelegate != null)) {
+                this.m_OnRecorderErrorDelegate(a);
+                return;
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnRecorderStateChange
+        ///</summary>
+        public void OnRecorderStateChange(snagRecorderState a) {
+            if ((this.m_OnRecorderStateChangeDelegate != null)) {
+                this.m_OnRecorderStateChangeDelegate(a);
+                return;
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnMuteDeviceChanged
+        ///</summary>
+        public void OnMuteDeviceChanged(bool a) {
+            if ((this.m_OnMuteDeviceChangedDelegate != null)) {
+                this.m_OnMuteDeviceChangedDelegate(a);
+                return;
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnMuteSystemAudioChanged
+        ///</summary>
+        public void OnMuteSystemAudioChanged(bool a) {
+            if ((this.m_OnMuteSystemAudioChangedDelegate != null)) {
+                this.m_OnMuteSystemAudioChangedDelegate(a);
+                return;
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnSelectedRecordingRegion
+        ///</summary>
+        public void OnSelectedRecordingRegion(int X, int Y, int Width, int Height) {
+            if ((this.m_OnSelectedRecordingRegionDelegate != null)) {
+                this.m_OnSelectedRecordingRegionDelegate(X, Y, Width, Height);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// All six delegates start null, so the sink stays silent until the provider assigns one.
+        /// </summary>
+        internal _IRecorderEvents_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_OnAudioVolumeLevelDelegate = null;
+            this.m_OnRecorderErrorDelegate = null;
+            this.m_OnRecorderStateChangeDelegate = null;
+            this.m_OnMuteDeviceChangedDelegate = null;
+            this.m_OnMuteSystemAudioChangedDelegate = null;
+            this.m_OnSelectedRecordingRegionDelegate = null;
+        }
+    }
+    
+    /// <summary>
+    /// Same scheme as _ICaptureEvents_EventProvider, applied to _IRecorderEvents. Each added
+    /// handler gets one sink, the connection point is found on the first add, and it is released
+    /// when the last sink is removed.
+    /// </summary>
+    internal sealed class _IRecorderEvents_EventProvider : _IRecorderEvents_Event, System.IDisposable {
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private void Init() {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
+            // This id differs from the one in the capture provider, so each provider connects to
+            // its own connection point on the same container.
+            System.Guid tmp = new System.Guid(new byte[] {174, 136, 118, 73, 24, 163, 32, 75, 162, 107, 3, 170, 56, 54, 203, 172});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnAudioVolumeLevel
+        ///</summary>
+        public event _IRecorderEvents_OnAudioVolumeLevelEventHandler OnAudioVolumeLevel {
+            add {
+                lock(this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    _IRecorderEvents_SinkHelper oSink = new _IRecorderEvents_SinkHelper();
+                    int dwCookie = 0;
+                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
+                    oSink.m_dwCookie = dwCookie;
+                    oSink.m_OnAudioVolumeLevelDelegate = value;
+                    this.m_aEventSinkHelpers.Add(oSink);
+                }
+            }
+            remove {
+                lock(this) {
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        int cnt = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1)) {
+                            _IRecorderEvents_SinkHelper oSink = ((_IRecorderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((oSink.m_OnAudioVolumeLevelDelegate != null) 
+                                        && oSink.m_OnAudioVolumeLevelDelegate.Equals(value))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                                // Here cnt counts the sinks of all six recorder events. Removing
+                                // the last audio-level handler keeps the connection point while
+                                // any other recorder handler is still advised.
+                                if ((cnt > 1)) {
+                                    break;
+                                }
+                                else {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnRecorderError
+        ///</summary>
+        public event _IRecorderEvents_OnRecorderErrorEventHandler OnRecorderError {
+            add {
+                lock(this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    _IRecorderEvents_SinkHelper oSink = new _IRecorderEvents_SinkHelper();
+                    int dwCookie = 0;
+                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
+                    oSink.m_dwCookie = dwCookie;
+                    oSink.m_OnRecorderErrorDelegate = value;
+                    this.m_aEventSinkHelpers.Add(oSink);
+                }
+            }
+            remove {
+                lock(this) {
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        int cnt = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1)) {
+                            _IRecorderEvents_SinkHelper oSink = ((_IRecorderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((oSink.m_OnRecorderErrorDelegate != null) 
+                                        && oSink.m_OnRecorderErrorDelegate.Equals(value))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                                if ((cnt > 1)) {
+                                    break;
+                                }
+                                else {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnRecorderStateChange
+        ///</summary>
+        public event _IRecorderEvents_OnRecorderStateChangeEventHandler OnRecorderStateChange {
+            add {
+                lock(this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    _IRecorderEvents_SinkHelper oSink = new _IRecorderEvents_SinkHelper();
+                    int dwCookie = 0;
+                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
+                    oSink.m_dwCookie = dwCookie;
+                    oSink.m_OnRecorderStateChangeDelegate = value;
+                    this.m_aEventSinkHelpers.Add(oSink);
+                }
+            }
+            remove {
+                lock(this) {
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        int cnt = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1)) {
+                            _IRecorderEvents_SinkHelper oSink = ((_IRecorderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((oSink.m_OnRecorderStateChangeDelegate != null) 
+                                        && oSink.m_OnRecorderStateChangeDelegate.Equals(value))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                                if ((cnt > 1)) {
+                                    break;
+                                }
+                                else {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnMuteDeviceChanged
+        ///</summary>
+        public event _IRecorderEvents_OnMuteDeviceChangedEventHandler OnMuteDeviceChanged {
+            add {
+                lock(this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    _IRecorderEvents_SinkHelper oSink = new _IRecorderEvents_SinkHelper();
+                    int dwCookie = 0;
+                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
+                    oSink.m_dwCookie = dwCookie;
+                    oSink.m_OnMuteDeviceChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(oSink);
+                }
+            }
+            remove {
+                lock(this) {
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        int cnt = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1)) {
+                            _IRecorderEvents_SinkHelper oSink = ((_IRecorderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((oSink.m_OnMuteDeviceChangedDelegate != null) 
+                                        && oSink.m_OnMuteDeviceChangedDelegate.Equals(value))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                                if ((cnt > 1)) {
+                                    break;
+                                }
+                                else {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnMuteSystemAudioChanged
+        ///</summary>
+        public event _IRecorderEvents_OnMuteSystemAudioChangedEventHandler OnMuteSystemAudioChanged {
+            add {
+                lock(this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    _IRecorderEvents_SinkHelper oSink = new _IRecorderEvents_SinkHelper();
+                    int dwCookie = 0;
+                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
+                    oSink.m_dwCookie = dwCookie;
+                    oSink.m_OnMuteSystemAudioChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(oSink);
+                }
+            }
+            remove {
+                lock(this) {
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        int cnt = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1)) {
+                            _IRecorderEvents_SinkHelper oSink = ((_IRecorderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((oSink.m_OnMuteSystemAudioChangedDelegate != null) 
+                                        && oSink.m_OnMuteSystemAudioChangedDelegate.Equals(value))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                                if ((cnt > 1)) {
+                                    break;
+                                }
+                                else {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        ///_IRecorderEvents::OnSelectedRecordingRegion
+        ///</summary>
+        public event _IRecorderEvents_OnSelectedRecordingRegionEventHandler OnSelectedRecordingRegion {
+            add {
+                lock(this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        this.Init();
+                    }
+                    _IRecorderEvents_SinkHelper oSink = new _IRecorderEvents_SinkHelper();
+                    int dwCookie = 0;
+                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
+                    oSink.m_dwCookie = dwCookie;
+                    oSink.m_OnSelectedRecordingRegionDelegate = value;
+                    this.m_aEventSinkHelpers.Add(oSink);
+                }
+            }
+            remove {
+                lock(this) {
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        int cnt = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; (i < cnt); i = (i + 1)) {
+                            _IRecorderEvents_SinkHelper oSink = ((_IRecorderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((oSink.m_OnSelectedRecordingRegionDelegate != null) 
+                                        && oSink.m_OnSelectedRecordingRegionDelegate.Equals(value))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                                if ((cnt > 1)) {
+                                    break;
+                                }
+                                else {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The cast throws InvalidCastException if the object has no IConnectionPointContainer. The
+        /// connection point is looked up only on the first add.
+        /// </summary>
+        public _IRecorderEvents_EventProvider(object container) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        #region IDisposable Members
+        
+        public void Dispose() {
+            System.GC.SuppressFinalize(this);
+        }
+        #endregion
+    }
+    
+    /// <summary>
+    /// A ComImport class: new asks COM to create the object with this class id. The extern members
+    /// have no managed body, and the runtime forwards their calls to the COM object.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.GuidAttribute("6F3BD431-761B-4E1D-B3FC-77964833BC04")]
+    public class AutoScrollOptionsClass : IAutoScrollOptions, AutoScrollOptions, IAutoScrollOptions2 {
+        
+        /// <summary>
+        /// These properties are implemented explicitly, so they are reachable only through an
+        /// IAutoScrollOptions2 reference, not through the class type.
+        /// </summary>
+        extern snagAutoScrollMethod IAutoScrollOptions2.AutoScrollMethod {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
+        extern bool IAutoScrollOptions2.ForegroundScrollingWindow {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
+        extern int IAutoScrollOptions2.Delay {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
+        extern snagAutoScrollStartingPosition IAutoScrollOptions2.StartingPosition {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+    }
+    
+    /// <summary>
+    /// For a ComImport interface, the vtable comes from the members declared here, in declaration
+    /// order. Base interface members are not carried into it, which is why the IAutoScrollOptions
+    /// properties are declared again with new. Reordering or dropping any of them shifts every
+    /// later slot and breaks early-bound calls.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("8F2BDB20-9D10-4C30-A8C3-0FD3F0D21ACF")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface IAutoScrollOptions2 : IAutoScrollOptions {
+        
+        /// <summary>
+        /// Late-bound callers reach this property by this DispId, and get and set share it. The
+        /// number must match the type library entry.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        new snagAutoScrollMethod AutoScrollMethod {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        new bool ForegroundScrollingWindow {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        new int Delay {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        new snagAutoScrollStartingPosition StartingPosition {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            set;
+        }
+    }
+    
+    /// <summary>
+    /// This interface derives from IUnknown only and has no IDispatch slots. InitializeComponent
+    /// therefore takes the first slot after the three IUnknown methods, and late-bound callers
+    /// cannot use it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.GuidAttribute("38BE9739-AA26-4AB7-9C4B-9BA9B2EF9D92")]
+    public interface IComponentInitialize {
+        
+        /// <summary>
+        /// The host is marshaled as a plain IUnknown pointer. The component is marshaled as an
+        /// IComponent interface pointer, so the object passed must support IComponent.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void InitializeComponent([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pExtensionHost, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IComponent pComponent, [System.Runtime.InteropServices.In()] componentInitializeType initType);
+    }
+    
+    /// <summary>
+    /// Another IUnknown-only interface: TerminateComponent is its single vtable slot after
+    /// IUnknown.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.GuidAttribute("22526597-EF3E-4A41-875F-026F1CCBAC86")]
+    public interface IComponentTerminate {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void TerminateComponent(componentTerminateType termType);
+    }
+    
+    /// <summary>
+    /// Also IUnknown-only, with one method. Its argument is marshaled as an interface pointer of
+    /// the declared preferences type, so the object passed must support that interface.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.GuidAttribute("4FF04FF7-C119-4BA9-980A-15E083E22642")]
+    public interface IComponentWantsCategoryPreferences {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void SetComponentCategoryPreferences([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] SnagItOutputPreferences pIComponentCategoryPreferences);
+    }
+    
+    /// <summary>
+    /// A dual interface: early-bound calls go through the vtable, and late-bound calls use DispId
+    /// 1. Capture takes no arguments and returns nothing, so any failure surfaces only as an
+    /// exception from the returned HRESULT.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("DBEB9C1E-B7A3-45F1-A2A6-E51B44E9CF50")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface IImageCapture {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        void Capture();
+    }
+}
