@@ -270,6 +270,66 @@ namespace SNAGITLib
 		}
 	}
 
+	[ComImport, TypeLibType((short) 4288), Guid("7C317E46-2CC8-476A-8DEF-A98A85175315")]
+	public interface ClipboardOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("D3F0B136-B938-40AB-9FF4-DD18470189C4")]
+	public interface DelayOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("DEF98735-EE59-404E-9DAB-0EC243F18905")]
+	public interface ExtendedWindowOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("52D56ED0-7562-41D4-90D4-8BCF59982355")]
+	public interface FTPOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("08BFDEB7-C346-4C71-8C64-8A6E3E342C83")]
+	public interface ImageFilters
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("C1CCBA1D-057E-4308-A022-0A748731A5DA")]
+	public interface MailOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("179463A5-F1C3-42C0-A433-9A8C55B0ED60")]
+	public interface MenuOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("3701A57F-90B5-4DD5-B68D-6F63A1DA5267")]
+	public interface PrinterOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("6E06C97F-5569-4A73-ADAE-3CEF408909B6")]
+	public interface PrinterPageLayoutOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("AC9CAC29-AF2C-4166-8E08-E6904D93CF91")]
+	public interface RegionOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("3B5D3DB9-D8F4-4F94-AD58-6A7981A87D3D")]
+	public interface TWAINOptions
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("B520B88E-0DBA-4304-B394-BDE8D678C71E")]
+	public interface WindowOptions
+	{
+	}
+
 	[ComImport, TypeLibType((short) 4288), Guid("2FBFC694-62EB-4E91-B98B-876CF6E77F09")]
 	public interface IImageColorSubstitution
 	{
@@ -420,6 +480,20 @@ namespace SNAGITLib
 		bool ShowFileSettingDialog([In] int lParentHandle, [In] snagImageFileType newFileType);
 	}
 
+	/// <summary>
+	/// The image-file object that IImageCapture2.OutputImageFile hands out: IImageFile2 under its
+	/// own Guid, so casting to it asks the object for IImageFile2.
+	/// </summary>
+	[ComImport, Guid("6174EB97-BC8D-45FA-9C31-859D262F8505"), TypeLibType((short) 4288)]
+	public interface ImageFile : IImageFile2
+	{
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("39E29D70-91AA-4823-95E8-751C23449726")]
+	public interface IImageWatermark
+	{
+	}
+
 	[ComImport, TypeLibType((short) 4288), Guid("2FA21857-9949-4F17-AF50-A7E61208F46F")]
 	public interface IImageWatermark2 : IImageWatermark
 	{
@@ -550,6 +624,11 @@ namespace SNAGITLib
 			[param: In]
 			set;
 		}
+	}
+
+	[ComImport, TypeLibType((short) 4288), Guid("5992959B-4B56-44FD-A8A2-5189A28DE818")]
+	public interface IVideoFormat
+	{
 	}
 
 	[ComImport, TypeLibType((short) 4288), Guid("0AAA8990-DD79-418F-9601-1F4C115BF73F")]

@@ -700,6 +700,38 @@ namespace SNAGITLib {
     [System.Runtime.InteropServices.GuidAttribute("6F3BD431-761B-4E1D-B3FC-77964833BC04")]
     public class AutoScrollOptionsClass : IAutoScrollOptions, AutoScrollOptions, IAutoScrollOptions2 {
         
+        public virtual extern snagAutoScrollMethod AutoScrollMethod {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
+        public virtual extern bool ForegroundScrollingWindow {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
+        public virtual extern int Delay {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
+        public virtual extern snagAutoScrollStartingPosition StartingPosition {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
         /// <summary>
         /// These properties are implemented explicitly, so they are reachable only through an
         /// IAutoScrollOptions2 reference, not through the class type.
@@ -854,5 +886,189 @@ namespace SNAGITLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         void Capture();
+    }
+    
+    /// <summary>
+    /// The outgoing interface of the capture events, which _ICaptureEvents_SinkHelper implements.
+    /// Its Guid is the one that _ICaptureEvents_EventProvider hands to FindConnectionPoint. Being
+    /// dual, a source reaches a sink through the vtable (slot 7 + n) or through IDispatch by DispId.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("672C0D4D-B96C-4817-B0F3-3D1094316E2E")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface _ICaptureEvents {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        void OnError([System.Runtime.InteropServices.In()] snagError a);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        void OnStateChange([System.Runtime.InteropServices.In()] snagCaptureState a);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        void OnFileWritten([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string a);
+    }
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_ICaptureEvents), typeof(_ICaptureEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _ICaptureEvents_Event {
+        
+        event _ICaptureEvents_OnErrorEventHandler OnError;
+        
+        event _ICaptureEvents_OnStateChangeEventHandler OnStateChange;
+        
+        event _ICaptureEvents_OnFileWrittenEventHandler OnFileWritten;
+    }
+    
+    public delegate void _ICaptureEvents_OnErrorEventHandler(snagError a);
+    
+    public delegate void _ICaptureEvents_OnStateChangeEventHandler(snagCaptureState a);
+    
+    public delegate void _ICaptureEvents_OnFileWrittenEventHandler(string a);
+    
+    /// <summary>
+    /// The outgoing interface of the recorder events, which _IRecorderEvents_SinkHelper implements.
+    /// Its Guid is the one that _IRecorderEvents_EventProvider hands to FindConnectionPoint.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("497688AE-A318-4B20-A26B-03AA3836CBAC")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface _IRecorderEvents {
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        void OnAudioVolumeLevel([System.Runtime.InteropServices.In()] int a);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        void OnRecorderError([System.Runtime.InteropServices.In()] snagRecorderError a);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        void OnRecorderStateChange([System.Runtime.InteropServices.In()] snagRecorderState a);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        void OnMuteDeviceChanged([System.Runtime.InteropServices.In()] bool a);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        void OnMuteSystemAudioChanged([System.Runtime.InteropServices.In()] bool a);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        void OnSelectedRecordingRegion([System.Runtime.InteropServices.In()] int X, [System.Runtime.InteropServices.In()] int Y, [System.Runtime.InteropServices.In()] int Width, [System.Runtime.InteropServices.In()] int Height);
+    }
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_IRecorderEvents), typeof(_IRecorderEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _IRecorderEvents_Event {
+        
+        event _IRecorderEvents_OnAudioVolumeLevelEventHandler OnAudioVolumeLevel;
+        
+        event _IRecorderEvents_OnRecorderErrorEventHandler OnRecorderError;
+        
+        event _IRecorderEvents_OnRecorderStateChangeEventHandler OnRecorderStateChange;
+        
+        event _IRecorderEvents_OnMuteDeviceChangedEventHandler OnMuteDeviceChanged;
+        
+        event _IRecorderEvents_OnMuteSystemAudioChangedEventHandler OnMuteSystemAudioChanged;
+        
+        event _IRecorderEvents_OnSelectedRecordingRegionEventHandler OnSelectedRecordingRegion;
+    }
+    
+    public delegate void _IRecorderEvents_OnAudioVolumeLevelEventHandler(int a);
+    
+    public delegate void _IRecorderEvents_OnRecorderErrorEventHandler(snagRecorderError a);
+    
+    public delegate void _IRecorderEvents_OnRecorderStateChangeEventHandler(snagRecorderState a);
+    
+    public delegate void _IRecorderEvents_OnMuteDeviceChangedEventHandler(bool a);
+    
+    public delegate void _IRecorderEvents_OnMuteSystemAudioChangedEventHandler(bool a);
+    
+    public delegate void _IRecorderEvents_OnSelectedRecordingRegionEventHandler(int X, int Y, int Width, int Height);
+    
+    /// <summary>
+    /// The first version of the auto-scroll settings. IAutoScrollOptions2 declares the same four
+    /// properties again, in the same slots and with the same DispIds.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("4D5FEC93-8C23-4158-B717-029EF0EB6CEF")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    public interface IAutoScrollOptions {
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        snagAutoScrollMethod AutoScrollMethod {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        bool ForegroundScrollingWindow {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        int Delay {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        snagAutoScrollStartingPosition StartingPosition {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In()]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            set;
+        }
+    }
+    
+    /// <summary>
+    /// The class's own interface, IAutoScrollOptions under its Guid. CoClass lets a caller write
+    /// new AutoScrollOptions(), which creates an AutoScrollOptionsClass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("4D5FEC93-8C23-4158-B717-029EF0EB6CEF")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(AutoScrollOptionsClass))]
+    public interface AutoScrollOptions : IAutoScrollOptions {
+    }
+    
+    /// <summary>
+    /// The component object that the host hands to IComponentInitialize.InitializeComponent.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("3187C7C7-FF07-468C-9EA7-2C9EB3B2C782")]
+    public interface IComponent {
+    }
+    
+    /// <summary>
+    /// The preferences object that the host hands to
+    /// IComponentWantsCategoryPreferences.SetComponentCategoryPreferences.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("4267CAC0-59A7-43D2-8D84-4BD79C396935")]
+    public interface SnagItOutputPreferences {
     }
 }

@@ -3,6 +3,53 @@ using System.Runtime.InteropServices;
 
 namespace SNAGITLib
 {
+	[Guid("AB218CCD-D2A1-4944-A6E8-84FAB45746B4")]
+	public enum componentInitializeType
+	{
+		citLoad = 0x0,
+	}
+
+	[Guid("BA04236B-5E43-4491-9F0D-487E1143BA91")]
+	public enum componentTerminateType
+	{
+		cttUnload = 0x0,
+	}
+
+	[Guid("C10E2BC0-91D7-43E6-BA1E-1254BBA662D2")]
+	public enum snagAutoScrollMethod
+	{
+		sasmVertical = 0x0,
+		sasmHorizontal = 0x1,
+	}
+
+	[Guid("8761BA03-D223-469B-8695-40032969156E")]
+	public enum snagAutoScrollStartingPosition
+	{
+		sasspCurrentPosition = 0x0,
+		sasspTopLeft = 0x1,
+	}
+
+	[Guid("4471E07F-D314-4F9D-A977-6973051DBA35")]
+	public enum snagCaptureState
+	{
+		scsIdle = 0x0,
+		scsBusy = 0x1,
+		scsSucceeded = 0x2,
+		scsFailed = 0x3,
+	}
+
+	[Guid("585B28FF-E2E7-4444-98E4-251AD616E3F9")]
+	public enum snagCompassDirection
+	{
+	}
+
+	[Guid("608A7F61-E24D-457D-9763-C1329309A912")]
+	public enum snagError
+	{
+		seNone = 0x0,
+		seInvalidDirectory = 0x1,
+	}
+
 	/// <summary>
 	/// The Guid is the enum's COM type identity, so it must not change while callers compiled
 	/// against it still exist.
