@@ -481,8 +481,8 @@ namespace SNAGITLib
 	}
 
 	/// <summary>
-	/// The image-file object that IImageCapture2.OutputImageFile hands out: IImageFile2 under its
-	/// own Guid, so casting to it asks the object for IImageFile2.
+	/// The image-file object that IImageCapture2.OutputImageFile hands out. It has IImageFile2's
+	/// Guid, so casting to it asks the object for IImageFile2.
 	/// </summary>
 	[ComImport, Guid("6174EB97-BC8D-45FA-9C31-859D262F8505"), TypeLibType((short) 4288)]
 	public interface ImageFile : IImageFile2
