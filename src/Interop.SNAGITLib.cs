@@ -269,7 +269,23 @@ namespace SNAGITLib {
         
         #region IDisposable Members
         
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point, as removing the
+        /// last handler does. The container is the caller's object and stays unreleased.
+        /// </summary>
         public void Dispose() {
+            lock(this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    int cnt = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < cnt); i = (i + 1)) {
+                        _ICaptureEvents_SinkHelper oSink = ((_ICaptureEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
         #endregion
@@ -394,7 +410,7 @@ namespace SNAGITLib {
     /// <summary>
     /// Same scheme as _ICaptureEvents_EventProvider, applied to _IRecorderEvents. Each added
     /// handler gets one sink, the connection point is found on the first add, and it is released
-    /// when the last sink is removed.
+    /// when the last sink is removed or the provider is disposed.
     /// </summary>
     internal sealed class _IRecorderEvents_EventProvider : _IRecorderEvents_Event, System.IDisposable {
         
@@ -685,7 +701,23 @@ namespace SNAGITLib {
         
         #region IDisposable Members
         
+        /// <summary>
+        /// Unadvises every sink still advised and releases the connection point, as removing the
+        /// last handler does. The container is the caller's object and stays unreleased.
+        /// </summary>
         public void Dispose() {
+            lock(this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    int cnt = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < cnt); i = (i + 1)) {
+                        _IRecorderEvents_SinkHelper oSink = ((_IRecorderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
         #endregion

@@ -109,6 +109,17 @@ public class CaptureTests : IDisposable
     }
 
     [Fact]
+    public void DisposingTheProviderUnsubscribesEveryHandler()
+    {
+        events.OnError += OnError;
+        events.OnStateChange += OnStateChange;
+        events.OnFileWritten += OnFileWritten;
+        ((IDisposable)events).Dispose();
+        capture.Capture();
+        Assert.Empty(heard);
+    }
+
+    [Fact]
     public void AfterTheLastHandlerGoesTheNextAddConnectsAgain()
     {
         events.OnError += OnError;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using SNAGITLib;
 using Xunit;
@@ -60,6 +61,16 @@ public class RecorderEventsTests
         heard.Clear();
         Record(300);
         Assert.Equal(new[] { "level 42" }, heard);
+    }
+
+    [Fact]
+    public void DisposingTheProviderUnsubscribesEveryHandler()
+    {
+        events.OnAudioVolumeLevel += OnAudioVolumeLevel;
+        events.OnRecorderStateChange += OnRecorderStateChange;
+        ((IDisposable)events).Dispose();
+        Record(300);
+        Assert.Empty(heard);
     }
 
     [Fact]
