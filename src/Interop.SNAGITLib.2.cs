@@ -4,10 +4,10 @@ namespace SNAGITLib
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// TypeLibType 4288 is 0x10C0: dispatchable, dual and non-extensible. Each member can therefore
-	/// be reached through the vtable or through IDispatch by its DispId.
+	/// Dispatchable and dual, so each member can be reached through the vtable or through
+	/// IDispatch by its DispId.
 	/// </summary>
-	[ComImport, TypeLibType((short) 4288), Guid("8ECB929E-9D1D-4E24-9F2A-029C54CE10B0")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("8ECB929E-9D1D-4E24-9F2A-029C54CE10B0")]
 	public interface IImageCapture2 : IImageCapture
 	{
 		/// <summary>
@@ -270,67 +270,67 @@ namespace SNAGITLib
 		}
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("7C317E46-2CC8-476A-8DEF-A98A85175315")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("7C317E46-2CC8-476A-8DEF-A98A85175315")]
 	public interface ClipboardOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("D3F0B136-B938-40AB-9FF4-DD18470189C4")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("D3F0B136-B938-40AB-9FF4-DD18470189C4")]
 	public interface DelayOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("DEF98735-EE59-404E-9DAB-0EC243F18905")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("DEF98735-EE59-404E-9DAB-0EC243F18905")]
 	public interface ExtendedWindowOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("52D56ED0-7562-41D4-90D4-8BCF59982355")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("52D56ED0-7562-41D4-90D4-8BCF59982355")]
 	public interface FTPOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("08BFDEB7-C346-4C71-8C64-8A6E3E342C83")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("08BFDEB7-C346-4C71-8C64-8A6E3E342C83")]
 	public interface ImageFilters
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("C1CCBA1D-057E-4308-A022-0A748731A5DA")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("C1CCBA1D-057E-4308-A022-0A748731A5DA")]
 	public interface MailOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("179463A5-F1C3-42C0-A433-9A8C55B0ED60")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("179463A5-F1C3-42C0-A433-9A8C55B0ED60")]
 	public interface MenuOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("3701A57F-90B5-4DD5-B68D-6F63A1DA5267")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("3701A57F-90B5-4DD5-B68D-6F63A1DA5267")]
 	public interface PrinterOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("6E06C97F-5569-4A73-ADAE-3CEF408909B6")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("6E06C97F-5569-4A73-ADAE-3CEF408909B6")]
 	public interface PrinterPageLayoutOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("AC9CAC29-AF2C-4166-8E08-E6904D93CF91")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("AC9CAC29-AF2C-4166-8E08-E6904D93CF91")]
 	public interface RegionOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("3B5D3DB9-D8F4-4F94-AD58-6A7981A87D3D")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("3B5D3DB9-D8F4-4F94-AD58-6A7981A87D3D")]
 	public interface TWAINOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("B520B88E-0DBA-4304-B394-BDE8D678C71E")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("B520B88E-0DBA-4304-B394-BDE8D678C71E")]
 	public interface WindowOptions
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("2FBFC694-62EB-4E91-B98B-876CF6E77F09")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("2FBFC694-62EB-4E91-B98B-876CF6E77F09")]
 	public interface IImageColorSubstitution
 	{
 		[DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
@@ -347,7 +347,7 @@ namespace SNAGITLib
 		bool ShowColorSubDialog([In] int lParentHandle);
 	}
 
-	[ComImport, Guid("94CF4410-205D-47CB-B757-C1ACBA7287F2"), TypeLibType((short) 4288)]
+	[ComImport, Guid("94CF4410-205D-47CB-B757-C1ACBA7287F2"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IImageFile
 	{
 		[DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
@@ -356,7 +356,7 @@ namespace SNAGITLib
 		bool ShowFileSettingDialog([In] int lParentHandle, [In] snagImageFileType newFileType);
 	}
 
-	[ComImport, Guid("6174EB97-BC8D-45FA-9C31-859D262F8505"), TypeLibType((short) 4288)]
+	[ComImport, Guid("6174EB97-BC8D-45FA-9C31-859D262F8505"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface IImageFile2 : IImageFile
 	{
 		[DispId(1)]
@@ -484,17 +484,17 @@ namespace SNAGITLib
 	/// The image-file object that IImageCapture2.OutputImageFile hands out. It has IImageFile2's
 	/// Guid, so casting to it asks the object for IImageFile2.
 	/// </summary>
-	[ComImport, Guid("6174EB97-BC8D-45FA-9C31-859D262F8505"), TypeLibType((short) 4288)]
+	[ComImport, Guid("6174EB97-BC8D-45FA-9C31-859D262F8505"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface ImageFile : IImageFile2
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("39E29D70-91AA-4823-95E8-751C23449726")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("39E29D70-91AA-4823-95E8-751C23449726")]
 	public interface IImageWatermark
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("2FA21857-9949-4F17-AF50-A7E61208F46F")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("2FA21857-9949-4F17-AF50-A7E61208F46F")]
 	public interface IImageWatermark2 : IImageWatermark
 	{
 		[DispId(1)]
@@ -626,12 +626,12 @@ namespace SNAGITLib
 		}
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("5992959B-4B56-44FD-A8A2-5189A28DE818")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("5992959B-4B56-44FD-A8A2-5189A28DE818")]
 	public interface IVideoFormat
 	{
 	}
 
-	[ComImport, TypeLibType((short) 4288), Guid("0AAA8990-DD79-418F-9601-1F4C115BF73F")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("0AAA8990-DD79-418F-9601-1F4C115BF73F")]
 	public interface IMP4Format : IVideoFormat
 	{
 		[DispId(1)]
@@ -643,18 +643,18 @@ namespace SNAGITLib
 	}
 
 	/// <summary>
-	/// InterfaceType 1 means the interface derives from IUnknown only, with no IDispatch. Calls
-	/// depend wholly on vtable order, and DispIds play no part. TypeLibType 256 marks it as OLE
+	/// InterfaceIsIUnknown means the interface derives from IUnknown only, with no IDispatch. Calls
+	/// depend wholly on vtable order, and DispIds play no part. FOleAutomation marks it as OLE
 	/// Automation compatible.
 	/// </summary>
-	[ComImport, GuidAttribute("56DF0C46-1EF6-4762-B917-08A7DC534968"), InterfaceType((short) 1), TypeLibType((short) 256)]
+	[ComImport, Guid("56DF0C46-1EF6-4762-B917-08A7DC534968"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IOutput
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Output();
 	}
 
-	[ComImport, GuidAttribute("5892DFB0-8BA5-4BF8-995C-18FD33B826EA"), TypeLibType((short) 256), InterfaceType((short) 1)]
+	[ComImport, Guid("5892DFB0-8BA5-4BF8-995C-18FD33B826EA"), TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IOutput2 : IOutput
 	{
 		/// <summary>
