@@ -224,14 +224,10 @@ namespace SNAGITLib
 			get;
 		}
 
-		/// <summary>
-		/// 0x19 is 25, so the DispIds continue in sequence after LastError's 24. Keep them
-		/// contiguous when you read the type library against this file.
-		/// </summary>
-		[DispId(0x19)]
+		[DispId(25)]
 		bool IsCaptureDone
 		{
-			[DispId(0x19), MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(25), MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
 
@@ -239,33 +235,33 @@ namespace SNAGITLib
 		/// This returns the path as a BSTR that the runtime turns into a managed string and frees
 		/// afterwards.
 		/// </summary>
-		[DispId(0x1a)]
+		[DispId(26)]
 		string LastFileWritten
 		{
 			[return: MarshalAs(UnmanagedType.BStr)]
-			[DispId(0x1a), MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(26), MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
 
-		[DispId(0x1b)]
+		[DispId(27)]
 		snagCaptureState CaptureState
 		{
-			[DispId(0x1b), MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(27), MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
 
-		[DispId(0x1c)]
+		[DispId(28)]
 		bool LastCaptureSucceeded
 		{
-			[DispId(0x1c), MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(28), MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
 
-		[DispId(0x1d)]
+		[DispId(29)]
 		WindowOptions InputWindowOptions
 		{
 			[return: MarshalAs(UnmanagedType.Interface)]
-			[DispId(0x1d), MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(29), MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
 	}
