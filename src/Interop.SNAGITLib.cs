@@ -35,12 +35,12 @@ namespace SNAGITLib {
         /// <summary>
         ///_ICaptureEvents::OnError
         ///</summary>
-        public void OnError(snagError a) {
+        public void OnError(snagError error) {
             // The source calls this method on every advised sink, including sinks made for the
             // other events of this interface. Their delegate for this event is null, so the check
             // makes those sinks ignore the call.
             if ((this.m_OnErrorDelegate != null)) {
-                this.m_OnErrorDelegate(a);
+                this.m_OnErrorDelegate(error);
                 return;
             }
         }
@@ -48,9 +48,9 @@ namespace SNAGITLib {
         /// <summary>
         ///_ICaptureEvents::OnStateChange
         ///</summary>
-        public void OnStateChange(snagCaptureState a) {
+        public void OnStateChange(snagCaptureState state) {
             if ((this.m_OnStateChangeDelegate != null)) {
-                this.m_OnStateChangeDelegate(a);
+                this.m_OnStateChangeDelegate(state);
                 return;
             }
         }
@@ -58,9 +58,9 @@ namespace SNAGITLib {
         /// <summary>
         ///_ICaptureEvents::OnFileWritten
         ///</summary>
-        public void OnFileWritten(string a) {
+        public void OnFileWritten(string path) {
             if ((this.m_OnFileWrittenDelegate != null)) {
-                this.m_OnFileWrittenDelegate(a);
+                this.m_OnFileWrittenDelegate(path);
                 return;
             }
         }
@@ -334,11 +334,11 @@ namespace SNAGITLib {
         /// <summary>
         ///_IRecorderEvents::OnAudioVolumeLevel
         ///</summary>
-        public void OnAudioVolumeLevel(int a) {
+        public void OnAudioVolumeLevel(int level) {
             // Each sink receives every recorder event. The null check drops the events this sink
             // was not created for.
             if ((this.m_OnAudioVolumeLevelDelegate != null)) {
-                this.m_OnAudioVolumeLevelDelegate(a);
+                this.m_OnAudioVolumeLevelDelegate(level);
                 return;
             }
         }
@@ -346,9 +346,9 @@ namespace SNAGITLib {
         /// <summary>
         ///_IRecorderEvents::OnRecorderError
         ///</summary>
-        public void OnRecorderError(snagRecorderError a) {
+        public void OnRecorderError(snagRecorderError error) {
             if ((this.m_OnRecorderErrorDelegate != null)) {
-                this.m_OnRecorderErrorDelegate(a);
+                this.m_OnRecorderErrorDelegate(error);
                 return;
             }
         }
@@ -356,9 +356,9 @@ namespace SNAGITLib {
         /// <summary>
         ///_IRecorderEvents::OnRecorderStateChange
         ///</summary>
-        public void OnRecorderStateChange(snagRecorderState a) {
+        public void OnRecorderStateChange(snagRecorderState state) {
             if ((this.m_OnRecorderStateChangeDelegate != null)) {
-                this.m_OnRecorderStateChangeDelegate(a);
+                this.m_OnRecorderStateChangeDelegate(state);
                 return;
             }
         }
@@ -366,9 +366,9 @@ namespace SNAGITLib {
         /// <summary>
         ///_IRecorderEvents::OnMuteDeviceChanged
         ///</summary>
-        public void OnMuteDeviceChanged(bool a) {
+        public void OnMuteDeviceChanged(bool muted) {
             if ((this.m_OnMuteDeviceChangedDelegate != null)) {
-                this.m_OnMuteDeviceChangedDelegate(a);
+                this.m_OnMuteDeviceChangedDelegate(muted);
                 return;
             }
         }
@@ -376,9 +376,9 @@ namespace SNAGITLib {
         /// <summary>
         ///_IRecorderEvents::OnMuteSystemAudioChanged
         ///</summary>
-        public void OnMuteSystemAudioChanged(bool a) {
+        public void OnMuteSystemAudioChanged(bool muted) {
             if ((this.m_OnMuteSystemAudioChangedDelegate != null)) {
-                this.m_OnMuteSystemAudioChangedDelegate(a);
+                this.m_OnMuteSystemAudioChangedDelegate(muted);
                 return;
             }
         }
@@ -932,15 +932,15 @@ namespace SNAGITLib {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        void OnError([System.Runtime.InteropServices.In()] snagError a);
+        void OnError([System.Runtime.InteropServices.In()] snagError error);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(2)]
-        void OnStateChange([System.Runtime.InteropServices.In()] snagCaptureState a);
+        void OnStateChange([System.Runtime.InteropServices.In()] snagCaptureState state);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(3)]
-        void OnFileWritten([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string a);
+        void OnFileWritten([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string path);
     }
     
     [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_ICaptureEvents), typeof(_ICaptureEvents_EventProvider))]
@@ -954,11 +954,11 @@ namespace SNAGITLib {
         event _ICaptureEvents_OnFileWrittenEventHandler OnFileWritten;
     }
     
-    public delegate void _ICaptureEvents_OnErrorEventHandler(snagError a);
+    public delegate void _ICaptureEvents_OnErrorEventHandler(snagError error);
     
-    public delegate void _ICaptureEvents_OnStateChangeEventHandler(snagCaptureState a);
+    public delegate void _ICaptureEvents_OnStateChangeEventHandler(snagCaptureState state);
     
-    public delegate void _ICaptureEvents_OnFileWrittenEventHandler(string a);
+    public delegate void _ICaptureEvents_OnFileWrittenEventHandler(string path);
     
     /// <summary>
     /// The outgoing interface of the recorder events, which _IRecorderEvents_SinkHelper implements.
@@ -971,23 +971,23 @@ namespace SNAGITLib {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        void OnAudioVolumeLevel([System.Runtime.InteropServices.In()] int a);
+        void OnAudioVolumeLevel([System.Runtime.InteropServices.In()] int level);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(2)]
-        void OnRecorderError([System.Runtime.InteropServices.In()] snagRecorderError a);
+        void OnRecorderError([System.Runtime.InteropServices.In()] snagRecorderError error);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(3)]
-        void OnRecorderStateChange([System.Runtime.InteropServices.In()] snagRecorderState a);
+        void OnRecorderStateChange([System.Runtime.InteropServices.In()] snagRecorderState state);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(4)]
-        void OnMuteDeviceChanged([System.Runtime.InteropServices.In()] bool a);
+        void OnMuteDeviceChanged([System.Runtime.InteropServices.In()] bool muted);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(5)]
-        void OnMuteSystemAudioChanged([System.Runtime.InteropServices.In()] bool a);
+        void OnMuteSystemAudioChanged([System.Runtime.InteropServices.In()] bool muted);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(6)]
@@ -1011,15 +1011,15 @@ namespace SNAGITLib {
         event _IRecorderEvents_OnSelectedRecordingRegionEventHandler OnSelectedRecordingRegion;
     }
     
-    public delegate void _IRecorderEvents_OnAudioVolumeLevelEventHandler(int a);
+    public delegate void _IRecorderEvents_OnAudioVolumeLevelEventHandler(int level);
     
-    public delegate void _IRecorderEvents_OnRecorderErrorEventHandler(snagRecorderError a);
+    public delegate void _IRecorderEvents_OnRecorderErrorEventHandler(snagRecorderError error);
     
-    public delegate void _IRecorderEvents_OnRecorderStateChangeEventHandler(snagRecorderState a);
+    public delegate void _IRecorderEvents_OnRecorderStateChangeEventHandler(snagRecorderState state);
     
-    public delegate void _IRecorderEvents_OnMuteDeviceChangedEventHandler(bool a);
+    public delegate void _IRecorderEvents_OnMuteDeviceChangedEventHandler(bool muted);
     
-    public delegate void _IRecorderEvents_OnMuteSystemAudioChangedEventHandler(bool a);
+    public delegate void _IRecorderEvents_OnMuteSystemAudioChangedEventHandler(bool muted);
     
     public delegate void _IRecorderEvents_OnSelectedRecordingRegionEventHandler(int X, int Y, int Width, int Height);
     
