@@ -95,9 +95,9 @@ namespace SNAGITLib {
             // name the event interface that _ICaptureEvents_SinkHelper implements. If the
             // container has no connection point for it, FindConnectionPoint throws before either
             // field is set. The add that called Init then fails with nothing advised.
-            System.Guid tmp = new System.Guid(new byte[] {77, 13, 44, 103, 108, 185, 23, 72, 176, 243, 61, 16, 148, 49, 110, 46});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            System.Guid eventInterfaceId = new System.Guid(new byte[] {77, 13, 44, 103, 108, 185, 23, 72, 176, 243, 61, 16, 148, 49, 110, 46});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out pCP);
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -424,9 +424,9 @@ namespace SNAGITLib {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // This id differs from the one in the capture provider, so each provider connects to
             // its own connection point on the same container.
-            System.Guid tmp = new System.Guid(new byte[] {174, 136, 118, 73, 24, 163, 32, 75, 162, 107, 3, 170, 56, 54, 203, 172});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            System.Guid eventInterfaceId = new System.Guid(new byte[] {174, 136, 118, 73, 24, 163, 32, 75, 162, 107, 3, 170, 56, 54, 203, 172});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out pCP);
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
